@@ -19,11 +19,10 @@ public class SenbCmd : CmdResp
 		}
     };
 
-	protected string m_strCmd;
 	protected bool m_bSnoop = false;
 	protected float m_fVolt = 0;
-	protected dataReceiveSenbCmd m_rspBinDat;
-	protected dataReceiveMemlrCmd m_rspMemlrDat;
+	protected dataReceiveSenbCmd m_rspBinDat = new dataReceiveSenbCmd();
+	protected dataReceiveMemlrCmd m_rspMemlrDat = new dataReceiveMemlrCmd();
 	protected int m_flgMemlrNo = 0;
 	protected bool m_flgWrite = false;
 	protected MyFileAccess m_fileAccess = new MyFileAccess();

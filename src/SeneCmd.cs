@@ -10,19 +10,14 @@ using System.Windows.Forms;
 
 public class SeneCmd : CmdResp
 {
-	protected List<byte> m_RxBin;
-
-	/// <summary>
-	/// last send command
-	/// </summary>
-	protected string m_strCmd;
+	protected List<byte> m_RxBin = new List<byte>();
 
 	protected bool m_bSnoop;
 
 	protected float m_fVolt;
 
-	protected dataReceiveSeneCmd m_rspBinDat;
-    protected dataReceiveMemlrCmd m_rspMemlrDat;
+	protected dataReceiveSeneCmd m_rspBinDat = new dataReceiveSeneCmd();
+    protected dataReceiveMemlrCmd m_rspMemlrDat = new dataReceiveMemlrCmd();
 
 	/// <summary>
 	/// memory load info
@@ -37,7 +32,7 @@ public class SeneCmd : CmdResp
 	/// <summary>
 	/// csv file access 
 	/// </summary>
-	protected MyFileAccess m_fileAccess;
+	protected MyFileAccess m_fileAccess = new MyFileAccess();
 
 	/// <summary>
 	/// m_flgWriteTimeFormat = true, output time format hh:mm:ss-sss
@@ -47,9 +42,9 @@ public class SeneCmd : CmdResp
 	/// <summary>
 	/// received memlr data
 	/// </summary>
-	protected List<string> m_lstMemList;
+	protected List<string> m_lstMemList = new List<string>();
 
-	protected readonly _command_resp m_CommandRsp;
+	protected readonly _command_resp m_CommandRsp = new _command_resp();
 
 	#region  "SENE Command"
 

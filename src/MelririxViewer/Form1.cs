@@ -3103,6 +3103,155 @@ namespace MelririxViewer
         }
 
 
+        /// <summary>
+        /// 描画タイミング(senb)
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void timer_drawTiming_Tick(object sender, EventArgs e)
+        {
+            for (int ii = 0; ii < 7; ii++)
+            {
+                if (m_settingData.m_arrPortBattDat[ii].bUsePort == true)
+                {
+                    fncDrawSenb(ii, new TimeSpan(0));
+                }
+            }
+        }
+
+        /// <summary>
+        /// 描画タイミング(seneb)
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void timer_drawTimingSene_Tick(object sender, EventArgs e)
+        {
+            for (int ii = 0; ii < 7; ii++)
+            {
+                if (m_settingData.m_arrPortBattDat[ii].bUsePort == true)
+                {
+                    fncDrawSeneb(ii, new TimeSpan(0));
+                }
+            }
+        }
+
+        /// <summary>
+        /// 描画タイミング(トリガ : ポート0のみ)
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void timer_drawTrgTiming_Tick(object sender, EventArgs e)
+        {
+            switch (m_iCmdMode)
+            {
+                case 1: // seneb
+                    fncDrawSeneb(0, new TimeSpan(0));
+                    break;
+                case 2: // senb
+                    fncDrawSenb(0, new TimeSpan(0));
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 描画タイミング(メモリ読み出し)
+        /// 過去の記録なので、最初のデータの時刻から現在までずらして描画する
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void timer_memoryDrawTiming_Tick(object sender, EventArgs e)
+        {
+            if (m_flgMemDspStart == true)
+            {
+                System.Collections.Generic.List<UInt32> lstTime = null;
+                switch (m_iCmdMode)
+                {
+                    case 1: // seneb
+                        m_arrSeneCmd[m_iPort].getRspBinDat(ref m_lstSeneCmdRcvDat[m_iPort]);
+                        lstTime = m_lstSeneCmdRcvDat[m_iPort].time;
+                        break;
+                    case 2: // senb
+                        m_arrSenbCmd[m_iPort].getRspBinDat(ref m_lstSenbCmdRcvDat[m_iPort]);
+                        lstTime = m_lstSenbCmdRcvDat[m_iPort].time;
+                        break;
+                }
+                // データ受信待ち
+                if ((lstTime == null) || (lstTime.Count == 0))
+                {
+                    return;
+                }
+                m_tsMem = DateTime.Now.TimeOfDay - TimeSpan.FromMilliseconds(lstTime[0]);
+                m_flgMemDspStart = false;
+            }
+
+            switch (m_iCmdMode)
+            {
+                case 1: // seneb
+                    m_arrGraphSene[m_iPort].SetMemDspMode(m_flgMemDisp);
+                    fncDrawSeneb(m_iPort, m_tsMem);
+                    break;
+                case 2: // senb
+                    fncDrawSenb(m_iPort, m_tsMem);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// senbの受信データをグラフに渡す
+        /// </summary>
+        /// <param name="iCnt">ポート配列順号</param>
+        /// <param name="tsBack">表示時刻を戻す時間</param>
+        private void fncDrawSenb(int iCnt, TimeSpan tsBack)
+        {
+            int iWidth = Convert.ToInt32(numericUpDown_WidthTime.Value) * 1000;
+            DateTime dtBase = DateTime.Now - tsBack - TimeSpan.FromMilliseconds(iWidth);
+
+            m_arrSenbCmd[iCnt].getRspBinDat(ref m_lstSenbCmdRcvDat[iCnt]);
+            // 表示範囲より前のデータを削除 (左端につなぐ1件は残す)
+            m_arrSenbCmd[iCnt].delLstRspBinDat(fncCountBefore(m_lstSenbCmdRcvDat[iCnt].time, dtBase) - 1);
+            m_arrGraph[iCnt].SetData(iWidth, dtBase, ref m_lstSenbCmdRcvDat[iCnt]);
+
+            float fBatt = m_arrSenbCmd[iCnt].getBattDat();
+            m_arrGraph[iCnt].SetBatt(fBatt, GetBattImage(fBatt));
+            m_arrGraph[iCnt].SetDspLine(m_checkDspX, m_checkDspY, m_checkDspZ);
+            m_arrGraph[iCnt].Invalidate();
+        }
+
+        /// <summary>
+        /// senebの受信データをグラフに渡す
+        /// </summary>
+        /// <param name="iCnt">ポート配列順号</param>
+        /// <param name="tsBack">表示時刻を戻す時間</param>
+        private void fncDrawSeneb(int iCnt, TimeSpan tsBack)
+        {
+            int iWidth = Convert.ToInt32(numericUpDown_WidthTime.Value) * 1000;
+            DateTime dtBase = DateTime.Now - tsBack - TimeSpan.FromMilliseconds(iWidth);
+
+            m_arrSeneCmd[iCnt].getRspBinDat(ref m_lstSeneCmdRcvDat[iCnt]);
+            // 表示範囲より前のデータを削除 (左端につなぐ1件は残す)
+            m_arrSeneCmd[iCnt].delLstRspBinDat(fncCountBefore(m_lstSeneCmdRcvDat[iCnt].time, dtBase) - 1);
+            m_arrGraphSene[iCnt].SetData(iWidth, dtBase, ref m_lstSeneCmdRcvDat[iCnt]);
+
+            float fBatt = m_arrSeneCmd[iCnt].getBattDat();
+            m_arrGraphSene[iCnt].SetBatt(fBatt, GetBattImage(fBatt));
+            m_arrGraphSene[iCnt].SetDspLine(m_checkDspMelririx, m_checkDspX, m_checkDspY, m_checkDspZ, m_checkDspAD);
+            m_arrGraphSene[iCnt].Invalidate();
+        }
+
+        /// <summary>
+        /// 基準時刻より前の件数 (時刻は0時からのms)
+        /// </summary>
+        private int fncCountBefore(System.Collections.Generic.List<UInt32> lstTime, DateTime dtBase)
+        {
+            uint uiBase = (uint)dtBase.TimeOfDay.TotalMilliseconds;
+            int iNum = 0;
+            while ((iNum < lstTime.Count) && (lstTime[iNum] < uiBase))
+            {
+                iNum++;
+            }
+            return iNum;
+        }
+
         private void Form1_Resize(object sender, EventArgs e)
         {
             switch (m_iCmdMode)
