@@ -87,7 +87,6 @@ namespace MelririxViewer
             this.numericUpDown_SamplingTime.Name = "numericUpDown_SamplingTime";
             this.numericUpDown_SamplingTime.Size = new System.Drawing.Size(80, 19);
             this.numericUpDown_SamplingTime.TabIndex = 1;
-            this.numericUpDown_SamplingTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDown_SamplingTime.Value = new decimal(new int[] {
             10,
             0,
@@ -119,7 +118,6 @@ namespace MelririxViewer
             this.numericUpDown_AverageCount.Name = "numericUpDown_AverageCount";
             this.numericUpDown_AverageCount.Size = new System.Drawing.Size(80, 19);
             this.numericUpDown_AverageCount.TabIndex = 3;
-            this.numericUpDown_AverageCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDown_AverageCount.Value = new decimal(new int[] {
             1,
             0,
@@ -156,7 +154,6 @@ namespace MelririxViewer
             this.numericUpDown_DrawInterval.Name = "numericUpDown_DrawInterval";
             this.numericUpDown_DrawInterval.Size = new System.Drawing.Size(80, 19);
             this.numericUpDown_DrawInterval.TabIndex = 5;
-            this.numericUpDown_DrawInterval.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDown_DrawInterval.Value = new decimal(new int[] {
             500,
             0,
@@ -188,7 +185,6 @@ namespace MelririxViewer
             this.numericUpDown_StartTimeMargin.Name = "numericUpDown_StartTimeMargin";
             this.numericUpDown_StartTimeMargin.Size = new System.Drawing.Size(80, 19);
             this.numericUpDown_StartTimeMargin.TabIndex = 7;
-            this.numericUpDown_StartTimeMargin.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numericUpDown_StartTimeMargin.Value = new decimal(new int[] {
             3,
             0,

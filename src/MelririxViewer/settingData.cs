@@ -219,7 +219,7 @@ namespace MelririxViewer
 
             try
             {
-                File.WriteAllLines(GetSettingFileName(), lst.ToArray(), Encoding.UTF8);
+                File.WriteAllLines(GetSettingFileName(), lst.ToArray(), new UTF8Encoding(false));
             }
             catch (Exception ee)
             {
