@@ -30,7 +30,7 @@ public class dataReceiveSenbCmd
 	}
 
 	// 先頭からiSize件削除
-	public void delList(int iSize)
+	public virtual void delList(int iSize)
 	{
 		lock (this)
 		{
@@ -47,7 +47,7 @@ public class dataReceiveSenbCmd
 	}
 
 	// 全件削除
-	public void clrList()
+	public virtual void clrList()
 	{
 		lock (this)
 		{
@@ -59,7 +59,7 @@ public class dataReceiveSenbCmd
 	}
 
 	// リストを新しく作る
-	public void init()
+	public virtual void init()
 	{
 		lock (this)
 		{
@@ -75,72 +75,50 @@ public class dataReceiveSenbCmd
 // dataReceiveSeneCmd()
 // senebで受信した加速度・AD値データ
 // ***********************************
-public class dataReceiveSeneCmd
+public class dataReceiveSeneCmd : dataReceiveSenbCmd
 {
-	public List<UInt32> time;
-	public List<Int16> X;
-	public List<Int16> Y;
-	public List<Int16> Z;
 	public List<Int16> AD;
-
-	public dataReceiveSeneCmd()
-	{
-		init();
-	}
 
 	// 1件追加 (SeneCmdの受信順 z, x, y, l。描画側が数えるADを最後に追加する)
 	public void addData(UInt32 uiTime, Int16 sZ, Int16 sX, Int16 sY, Int16 sAD)
 	{
 		lock (this)
 		{
-			time.Add(uiTime);
-			X.Add(sX);
-			Y.Add(sY);
-			Z.Add(sZ);
+			addData(uiTime, sX, sY, sZ);
 			AD.Add(sAD);
 		}
 	}
 
 	// 先頭からiSize件削除
-	public void delList(int iSize)
+	public override void delList(int iSize)
 	{
 		lock (this)
 		{
 			int iDel = Math.Min(iSize, AD.Count);
-			if (iDel <= 0)
+			base.delList(iDel);
+			if (iDel > 0)
 			{
-				return;
+				AD.RemoveRange(0, iDel);
 			}
-			time.RemoveRange(0, iDel);
-			X.RemoveRange(0, iDel);
-			Y.RemoveRange(0, iDel);
-			Z.RemoveRange(0, iDel);
-			AD.RemoveRange(0, iDel);
 		}
 	}
 
 	// 全件削除
-	public void clrList()
+	public override void clrList()
 	{
 		lock (this)
 		{
-			time.Clear();
-			X.Clear();
-			Y.Clear();
-			Z.Clear();
+			base.clrList();
 			AD.Clear();
 		}
 	}
 
 	// リストを新しく作る
-	public void init()
+	public override void init()
 	{
 		lock (this)
 		{
-			time = new List<UInt32>();
-			X = new List<Int16>();
-			Y = new List<Int16>();
-			Z = new List<Int16>();
+			base.init();
 			AD = new List<Int16>();
 		}
 	}

@@ -66,7 +66,8 @@ namespace MelririxViewer.Tests
                 form.m_flgMemDspStart = true;
                 Ui.Click(form, "timer_memoryDrawTiming_Tick");
                 Assert.False(form.m_flgMemDspStart);
-                Assert.InRange(form.m_tsMem.TotalSeconds, 55, 70);   // recorded a minute before
+                TimeSpan tsMem = form.m_tsMem;
+                Assert.InRange(tsMem.TotalSeconds, 55, 70);   // recorded a minute before
                 Point[] points = form.m_arrGraph[0].arrPointX;
                 Assert.Equal(500, points.Length);
                 Assert.InRange(points[0].X, 4800, 5000);    // the first record enters at the right edge
