@@ -3187,7 +3187,6 @@ namespace MelririxViewer
             switch (m_iCmdMode)
             {
                 case 1: // seneb
-                    m_arrGraphSene[m_iPort].SetMemDspMode(m_flgMemDisp);
                     fncDrawSeneb(m_iPort, m_tsMem);
                     break;
                 case 2: // senb
@@ -3235,6 +3234,7 @@ namespace MelririxViewer
             float fBatt = m_arrSeneCmd[iCnt].getBattDat();
             m_arrGraphSene[iCnt].SetBatt(fBatt, GetBattImage(fBatt));
             m_arrGraphSene[iCnt].SetDspLine(m_checkDspMelririx, m_checkDspX, m_checkDspY, m_checkDspZ, m_checkDspAD);
+            m_arrGraphSene[iCnt].SetMemDspMode(m_flgMemDisp);
             m_arrGraphSene[iCnt].Invalidate();
         }
 

@@ -47,6 +47,34 @@ namespace MelririxViewer.Tests
         }
 
         [Fact]
+        public void Trigger_mode_draws_port_0_from_the_receive_port_once_the_trigger_time_passes()
+        {
+            using (SensorStandIn standIn = new SensorStandIn(52, 2))
+            {
+                settingData settings = Ui.Settings();
+                settings.m_flgTrgMode = true;
+                settings.m_strTrgCmdSndPort = standIn.Ports[0];
+                settings.m_strTrgCmdRcvPort = standIn.Ports[1];
+                settings.m_strTrgBDaddress = standIn.Addresses[1];
+                settings.m_strTrgX = settings.m_strTrgY = settings.m_strTrgZ = "100";
+                settings.m_iTrgTimeSS = 1;
+                settings.writeAllSettingData();
+                Form1 form = new Form1();
+                Ui.AcceptPortDialog(form);
+                Ui.Click(form, "button_run_Click");
+                Assert.Equal(standIn.Ports[1], form.m_arrPort[0].m_Port.PortName);
+                Ui.Click(form, "timer_drawTrgTiming_Tick");
+                Assert.Empty(form.m_arrGraph[0].arrPointX);     // not before the trigger time
+                Thread.Sleep(2000);
+
+                Ui.Click(form, "timer_drawTrgTiming_Tick");
+                Assert.True(form.m_arrGraph[0].arrPointX.Length >= 50);
+                Ui.Click(form, "button_stop_Click");
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void Memory_read_back_is_drawn_from_its_own_past_time()
         {
             using (SensorStandIn standIn = new SensorStandIn(51, 1, "senb"))
