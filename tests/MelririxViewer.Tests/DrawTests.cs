@@ -38,7 +38,7 @@ namespace MelririxViewer.Tests
                 points = graph.arrPointX;
                 Assert.InRange(points.Length, 45, 60);   // 1 s of 20 ms records and the one pinned at the left edge
                 Assert.Equal(0, points[0].X);
-                Assert.True(points[1].X > 0);
+                Assert.Equal((int)data.Z[1], graph.arrPointZ[1].Y);     // a sample, not a (0,0) left by SetData
 
                 Ui.Click(form, "button_stop_Click");
                 Assert.False(form.m_flgRunning);
