@@ -222,9 +222,14 @@ public class SensorStream
 				List<Byte> lineBin = m_RxLine.GetRange(0, iEnd + 2);
 				m_RxLine.RemoveRange(0, iEnd + 2);
 				string strLine = Encoding.GetEncoding(28591).GetString(lineBin.ToArray(), 0, iEnd);
+				// RespLineが残した行(memrのレコードとok、volt:など)は順序どおりRespBinへも渡す。
+				// memlrの応答行はRespLineが読み終えているのでRespLineのみ
 				if (m_CmdResp.RespLine(m_strCmdToken, strLine))
 				{
-					m_CmdResp.RespBin(m_strCmdToken, lineBin);
+					if (m_strCmdToken == null || m_strCmdToken.Length == 0 || m_strCmdToken[0].ToLower() != "memlr")
+					{
+						m_CmdResp.RespBin(m_strCmdToken, lineBin);
+					}
 				}
 				else
 				{

@@ -139,7 +139,7 @@ namespace MelririxViewer.Tests
                 stream.Close();
                 dataReceiveSenbCmd data = null;
                 senb.getRspBinDat(ref data);
-                Assert.InRange(data.Z.Count, 499, 500);
+                Assert.Equal(500, data.Z.Count);
             }
         }
     }
