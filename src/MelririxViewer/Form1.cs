@@ -3161,6 +3161,11 @@ namespace MelririxViewer
         /// <param name="e"></param>
         private void timer_memoryDrawTiming_Tick(object sender, EventArgs e)
         {
+            // メモリ読み出しダイアログでポート検索中(99)は描画しない
+            if (m_iPort == 99)
+            {
+                return;
+            }
             if (m_flgMemDspStart == true)
             {
                 System.Collections.Generic.List<UInt32> lstTime = null;

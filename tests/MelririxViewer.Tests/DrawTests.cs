@@ -100,6 +100,9 @@ namespace MelririxViewer.Tests
                 Assert.Equal(500, points.Length);
                 Assert.InRange(points[0].X, 4800, 5000);    // the first record enters at the right edge
                 Assert.Equal(10, points[1].X - points[0].X);
+
+                Ui.Set(form, "m_iPort", 99);    // the memory dialog opened again: no port yet, the draw timer still runs
+                Ui.Click(form, "timer_memoryDrawTiming_Tick");
                 form.Dispose();
             }
         }
