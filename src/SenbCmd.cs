@@ -248,11 +248,9 @@ public class SenbCmd : CmdResp
 				}
 				else if (strLine.Length >= 10 && strLine.Substring(0, 10).ToLower() == "mem area 7")
 				{
-					// Area 7 is the last header, so its arrival marks the memlr reply as
-					// successful. The record line that follows it is still stored afterwards.
+					// Area 7 is the last header. The reply is complete once the line that
+					// follows it is stored (OnMemlrRecord).
 					m_flgMemlrNo = 7;
-                    m_CommandRsp.iResult = 0;
-                    Debug.WriteLine("memlr command ret OK");
 				}
 				else
 				{
@@ -498,6 +496,8 @@ public class SenbCmd : CmdResp
 			break;
 		case 7 :
 			m_rspMemlrDat.memlr_data7 = strMemlrDat;
+            m_CommandRsp.iResult = 0;
+            Debug.WriteLine("memlr command ret OK");
 			break;
 		}
 
@@ -695,6 +695,8 @@ public class SenbCmd : CmdResp
 	public bool openCsvFile(string strFilePath, string strFileName, bool flg ) //session_start
 	{  
 		// The path is joined with a backslash, so strFilePath should not end with one.
+		// open returns true when the file could not be opened; writing starts only after a
+		// successful open.
 		if( m_fileAccess.open( strFilePath + "\\" + strFileName, flg ) )
 		{
 			return true;

@@ -284,11 +284,9 @@ public class SeneCmd : CmdResp
                 }
                 else if ((strLine.Length >= 10) && (strLine.Substring(0, 10).ToLower() == "mem area 7"))
                 { 
-                    // Area 7 is the only header that sets a result. Areas 1 to 6 leave iResult at
-                    // -1, so GetRetCmd keeps waiting until area 7 is seen.
+                    // Area 7 is the last header. iResult stays -1, so GetRetCmd keeps waiting
+                    // until the line after it is stored (OnMemlrRecord).
                     m_flgMemlrNo = 7;
-                    m_CommandRsp.iResult = 0;
-                    Debug.WriteLine("memlr command ret OK");
                 }
                 else
                 {
@@ -532,6 +530,8 @@ public class SeneCmd : CmdResp
                 break;
             case 7:
                 m_rspMemlrDat.memlr_data7 = strMemlrDat;
+                m_CommandRsp.iResult = 0;
+                Debug.WriteLine("memlr command ret OK");
                 break;
         }
         // After one data line has been stored, the area number goes back to 0. Further lines are
@@ -785,7 +785,8 @@ public class SeneCmd : CmdResp
 		{
 			return (true);
 		}
-		// m_flgWrite is set only when open returns false. A true result leaves the flag as it was.
+		// open returns true when the file could not be opened, so m_flgWrite is set only after
+		// a successful open. A failure leaves the flag as it was.
 		m_flgWrite = true;
 		return (false);
 	}

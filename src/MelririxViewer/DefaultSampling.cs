@@ -513,7 +513,7 @@ public class DefaultSampling : Form
 			this.radioButton_DefNo2.Name = "radioButton_DefNo2";
 			this.radioButton_DefNo2.Size = new System.Drawing.Size(45, 16);
 			this.radioButton_DefNo2.TabIndex = 6;
-			this.radioButton_DefNo2.Text = "No.1";
+			this.radioButton_DefNo2.Text = "No.2";
 			this.radioButton_DefNo2.UseVisualStyleBackColor = true;
 			// 
 			// button_defSetNowNo3
@@ -627,7 +627,7 @@ public class DefaultSampling : Form
 			this.radioButton_DefNo3.Name = "radioButton_DefNo3";
 			this.radioButton_DefNo3.Size = new System.Drawing.Size(45, 16);
 			this.radioButton_DefNo3.TabIndex = 12;
-			this.radioButton_DefNo3.Text = "No.1";
+			this.radioButton_DefNo3.Text = "No.3";
 			this.radioButton_DefNo3.UseVisualStyleBackColor = true;
 			// 
 			// button_defSetNowNo4
@@ -741,7 +741,7 @@ public class DefaultSampling : Form
 			this.radioButton_DefNo4.Name = "radioButton_DefNo4";
 			this.radioButton_DefNo4.Size = new System.Drawing.Size(45, 16);
 			this.radioButton_DefNo4.TabIndex = 18;
-			this.radioButton_DefNo4.Text = "No.1";
+			this.radioButton_DefNo4.Text = "No.4";
 			this.radioButton_DefNo4.UseVisualStyleBackColor = true;
 			// 
 			// button_defSetNowNo5
@@ -855,7 +855,7 @@ public class DefaultSampling : Form
 			this.radioButton_DefNo5.Name = "radioButton_DefNo5";
 			this.radioButton_DefNo5.Size = new System.Drawing.Size(45, 16);
 			this.radioButton_DefNo5.TabIndex = 24;
-			this.radioButton_DefNo5.Text = "No.1";
+			this.radioButton_DefNo5.Text = "No.5";
 			this.radioButton_DefNo5.UseVisualStyleBackColor = true;
 			// 
 			// groupBox5

@@ -170,12 +170,12 @@ namespace MelririxViewer
             s1 = time.ToString("HH:mm:ss.fff");
 
             this.SuspendLayout();
-            // Rows are removed from the end of the list until 9999 remain, so after the add below
-            // the list holds at most 10000 rows.
+            // The oldest rows are removed from the top of the list until 9999 remain, so after the
+            // add below the list holds at most 10000 rows.
             if (9999 < listView1.Items.Count)
                 while (9999 < listView1.Items.Count)
                 {
-                    listView1.Items.RemoveAt(listView1.Items.Count - 1);
+                    listView1.Items.RemoveAt(0);
                 }
 
             int i;
@@ -186,9 +186,9 @@ namespace MelririxViewer
             {
                 s3h = BinToHexStr(pData, i);
                 s2 = BinToStr(pData, i);
-                // Only the row at index 0 gets the direction mark and the time. Every later row
-                // leaves both columns blank.
-                if (i == 0)
+                // Only the first row, at nOffset, gets the direction mark and the time. Every later
+                // row leaves both columns blank.
+                if (i == nOffset)
                 {
                     if (bInput)
                         s0x = " ->";

@@ -234,12 +234,15 @@ namespace MelririxViewer
             for (int ii = 0; ii < 7; ii++ )
             {
                 // stop all is sent unchecked (bCheckResp=false), so shutdown never stops on a
-                // sensor error or pops up a result box.
+                // sensor error or pops up a result box. Then the port and its CSV files close.
                 if (m_arrPort[ii].IsOpen == true)
                 {
                     fncStopAllSetting(ii, false);
                     System.Diagnostics.Debug.WriteLine("~Form1 : stop all command : port[" + ii + "]");
+                    m_arrPort[ii].Close();
                 }
+                m_arrSenbCmd[ii].closeCsvFile();
+                m_arrSeneCmd[ii].closeCsvFile();
             }
 
             //リソースの解放
@@ -264,6 +267,7 @@ namespace MelririxViewer
 
             timer_BatteryCheckTmg.Enabled = false;
             timer_drawTiming.Enabled = false;
+            timer_drawTimingSene.Enabled = false;
             timer_drawTrgTiming.Enabled = false;
             timer_memoryDrawTiming.Enabled = false;
 
@@ -1073,14 +1077,15 @@ namespace MelririxViewer
             }
             // The entry is split on spaces. The first word names the command the data was recorded
             // with, and the matching mode is selected so the right parser and graphs are used.
+            // An empty entry keeps the current mode, as an empty area does.
             splitCmd[0] = " ";
-            memData = splitData.Split(splitCmd, StringSplitOptions.RemoveEmptyEntries);
-            if (memData[0].Trim().Equals("seneb") == true)
+            memData = (splitData ?? "").Split(splitCmd, StringSplitOptions.RemoveEmptyEntries);
+            if (memData.Length > 0 && memData[0].Trim().Equals("seneb") == true)
             {
                 System.Diagnostics.Debug.WriteLine("memory seneb");
                 senebToolStripMenuItem_Click(sender, e);
             }
-            else if (memData[0].Trim().Equals("senb") == true)
+            else if (memData.Length > 0 && memData[0].Trim().Equals("senb") == true)
             {
                 System.Diagnostics.Debug.WriteLine("memory seneb");
                 senbToolStripMenuItem_Click(sender, e);
@@ -1120,7 +1125,7 @@ namespace MelririxViewer
                         if (m_settingData.m_arrPortBattDat[m_iPort].bUsePort == true)
                         {
                             // ﾃﾝﾎﾟﾗﾘのﾌｧｲﾙ名が指定されてる場合
-                            if (m_settingData.m_arrPortBattDat[m_iPort].strCsvFileName.Length <= 0)
+                            if (m_settingData.m_strMemCmdCsvFileName.Length <= 0)
                             {
                                 System.Windows.Forms.MessageBox.Show("ＣＳＶファイル名が設定されていません。記録するＣＳＶファイル名を入力してください。",
                                 "error!",
@@ -1149,6 +1154,7 @@ namespace MelririxViewer
                                                 "error!",
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                                            return;
 
                                         }
                                     }
@@ -1171,6 +1177,7 @@ namespace MelririxViewer
                                                 "error!",
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Error);
+                                            return;
                                         }
                                     }
                                     break;
@@ -1645,7 +1652,7 @@ namespace MelririxViewer
                                 Thread.Sleep(10);
 
                                 // openCsvFile returns true on failure. The user is told to check
-                                // the file, but the code continues and the run still starts.
+                                // the file, and the run does not start.
                                 if (m_arrSeneCmd[0].openCsvFile(m_settingData.m_strFolderName,
                                                     m_settingData.m_strTrgCmdCsvFileName,
                                                     m_settingData.m_flgTrgCmdOverWrite) == true)
@@ -1655,6 +1662,7 @@ namespace MelririxViewer
                                         "error!",
                                         MessageBoxButtons.OK,
                                         MessageBoxIcon.Error);
+                                    return;
                                 }
                             }
                             break;
@@ -1677,6 +1685,7 @@ namespace MelririxViewer
                                         "error!",
                                         MessageBoxButtons.OK,
                                         MessageBoxIcon.Error);
+                                    return;
                                 }
                             }
                             break;                       
@@ -1723,6 +1732,7 @@ namespace MelririxViewer
                                             "error!",
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Error);
+                                        return;
                                     }
                                 }
                                 break;
@@ -1745,6 +1755,7 @@ namespace MelririxViewer
                                             "error!",
                                             MessageBoxButtons.OK,
                                             MessageBoxIcon.Error);
+                                        return;
                                     }
                                 }
                                 break;
@@ -3466,12 +3477,12 @@ namespace MelririxViewer
                     pictureBox_LineColorMaxY.BackColor = Color.Red;
                     pictureBox_LineColorMaxZ.BackColor = Color.Green;
                     numericUpDown_HeightMG.Enabled = true;
-                    m_checkDspMelririx = true;
+                    m_checkDspMelririx = checkBox_DispMelririx.Checked;
 
                     panel_AD.Enabled = true;
                     pictureBox_LineColorMaxAD.BackColor = Color.Cyan;
                     numericUpDown_HeightAD.Enabled = true;
-                    m_checkDspAD = true;
+                    m_checkDspAD = checkBox_DispAD.Checked;
 
                     numericUpDown_WidthTime.Enabled = true;
                     break;
@@ -3482,7 +3493,7 @@ namespace MelririxViewer
                     pictureBox_LineColorMaxY.BackColor = Color.Red;
                     pictureBox_LineColorMaxZ.BackColor = Color.Green;
                     numericUpDown_HeightMG.Enabled = true;
-                    m_checkDspMelririx = true;
+                    m_checkDspMelririx = checkBox_DispMelririx.Checked;
 
                     // In senb mode the AD controls are disabled and grey, and m_checkDspAD is
                     // cleared, because senb graphs have no AD line.

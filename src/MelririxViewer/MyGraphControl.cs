@@ -226,9 +226,9 @@ namespace MelririxViewer
 				#endregion [X line grid]
 				#region [graph drawing]
 				mut.WaitOne();
-				m_PenX = new Pen(Color.Blue);
-				m_PenY = new Pen(Color.Red);
-				m_PenZ = new Pen(Color.Green);
+				m_PenX = new Pen(Color.Blue,m_iThickness);
+				m_PenY = new Pen(Color.Red,m_iThickness);
+				m_PenZ = new Pen(Color.Green,m_iThickness);
 				if(arrPointX != null && arrPointX.GetLength(0)>1)
 				{
 					if(m_checkDspX)

@@ -234,7 +234,7 @@ namespace MelririxViewer
 			x = m_nXMax;
 			// Blanks the strip right of the time span so lines past m_nXMax are hidden behind the
 			// value labels.
-			g.FillRectangle( m_brushMask, x, -10000, x/500*25, 1024); //塗りつぶし
+			g.FillRectangle( m_brushMask, x, -10000, x/500*25, 20000); //塗りつぶし
 			x = m_nXMax;
 			g.DrawLine(Pens.Black, x, -10000, x, 1024);	//五線紙の目盛り(X座標)
 

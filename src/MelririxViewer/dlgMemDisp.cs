@@ -1111,11 +1111,10 @@ namespace MelririxViewer
                 listBox_PortNoPort7.Items.Add(PortsArray[i].ToString());
             }
 
-            // An empty saved port selects the first listed port. If there are no COM ports,
-            // setting index 0 on an empty list throws. If the saved port is not found, FindString
-            // gives -1 and nothing is selected, and the read, clear and OK handlers then fail on
-            // the null SelectedItem.
-            if (m_settingData.m_strMemCmdPort.Length == 0)
+            // An empty saved port selects the first listed port, if there is one. If the saved
+            // port is not found, FindString gives -1 and nothing is selected; the read, clear and
+            // OK handlers then pass an empty port, which the caller reports as not in use.
+            if (m_settingData.m_strMemCmdPort.Length == 0 && listBox_PortNoPort1.Items.Count > 0)
             {
                 listBox_PortNoPort1.SelectedIndex = 0;
             }
@@ -1211,8 +1210,7 @@ namespace MelririxViewer
         private void button_readMemlist_Click(object sender, EventArgs e)
         {      
             this.Cursor = Cursors.WaitCursor;
-            // This throws if no port is selected; see the selection rules in Load.
-            this.m_settingData.m_strMemCmdPort = this.listBox_PortNoPort1.SelectedItem.ToString();
+            this.m_settingData.m_strMemCmdPort = Convert.ToString(this.listBox_PortNoPort1.SelectedItem);
             this.m_settingData.m_strMemCmdLabel = this.textBox_labelPort1.Text;
             this.m_settingData.m_strMemCmdCsvFileName = this.textBox_csvFileNamePort1.Text;
             this.m_settingData.m_flgMemCmdOverWrite = this.checkBox_OverWritePort1.Checked;
@@ -1237,7 +1235,7 @@ namespace MelririxViewer
             {
 
                 this.Cursor = Cursors.WaitCursor;
-                this.m_settingData.m_strMemCmdPort = this.listBox_PortNoPort1.SelectedItem.ToString();
+                this.m_settingData.m_strMemCmdPort = Convert.ToString(this.listBox_PortNoPort1.SelectedItem);
                 this.m_settingData.m_strMemCmdLabel = this.textBox_labelPort1.Text;
                 this.m_settingData.m_strMemCmdCsvFileName = this.textBox_csvFileNamePort1.Text;
                 this.m_settingData.m_flgMemCmdOverWrite = this.checkBox_OverWritePort1.Checked;
@@ -1266,7 +1264,7 @@ namespace MelririxViewer
             }
             else
             {
-                this.m_settingData.m_strMemCmdPort = this.listBox_PortNoPort1.SelectedItem.ToString();
+                this.m_settingData.m_strMemCmdPort = Convert.ToString(this.listBox_PortNoPort1.SelectedItem);
                 this.m_settingData.m_strMemCmdLabel = this.textBox_labelPort1.Text;
                 this.m_settingData.m_strMemCmdCsvFileName = this.textBox_csvFileNamePort1.Text;
                 this.m_settingData.m_flgMemCmdOverWrite = this.checkBox_OverWritePort1.Checked;

@@ -100,5 +100,19 @@ namespace MelririxViewer.Tests
             form.m_flgRunning = false;
             form.Dispose();
         }
+
+        [Fact]
+        public void Memory_dialog_reads_with_its_saved_port_gone()
+        {
+            settingData data = Ui.Settings();
+            data.m_strMemCmdPort = "/dev/ttyUSB_gone";
+            dlgMemDisp dlg = new dlgMemDisp();
+            dlg.setData(ref data);
+            dlg.Show();
+            Ui.Click(dlg, "button_readMemlist_Click");
+            Assert.Equal(1, data.m_iInitType);
+            Assert.Equal("", data.m_strMemCmdPort);     // Form1 reports it as no port in use
+            dlg.Dispose();
+        }
     }
 }

@@ -40,8 +40,10 @@ namespace MelririxViewer.Tests
                 Assert.Equal(0, points[0].X);
                 Assert.Equal((int)data.Z[1], graph.arrPointZ[1].Y);     // a sample, not a (0,0) left by SetData
 
+                Ui.Get<CheckBox>(form, "checkBox_DispMelririx").Checked = false;
                 Ui.Click(form, "button_stop_Click");
                 Assert.False(form.m_flgRunning);
+                Assert.False(form.m_checkDspMelririx);      // stop keeps what the box shows
                 form.Dispose();
             }
         }
@@ -71,6 +73,24 @@ namespace MelririxViewer.Tests
                 Assert.True(form.m_arrGraph[0].arrPointX.Length >= 50);
                 Ui.Click(form, "button_stop_Click");
                 form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Seneb_graph_masks_the_strip_right_of_the_span()
+        {
+            MyGraphControlSene graph = new MyGraphControlSene();
+            graph.Size = new Size(600, 200);
+            graph.SetDspLine(true, true, true, true, true);
+            dataReceiveSeneCmd data = new dataReceiveSeneCmd();
+            data.addData(3600000, 0, 0, 0, 0);
+            data.addData(3602000, 0, 9000, 0, 0);     // X runs on to 2 s, past a 1 s span
+            graph.SetData(1000, DateTime.Today.AddHours(1), ref data);
+            Bitmap bmp = new Bitmap(600, 200);
+            graph.DrawToBitmap(bmp, new Rectangle(0, 0, 600, 200));
+            for (int y = 0; y < 200; y++)
+            {
+                Assert.NotEqual(Color.Blue.ToArgb(), bmp.GetPixel(590, y).ToArgb());
             }
         }
 

@@ -130,6 +130,20 @@ namespace MelririxViewer.Tests
                 Assert.StartsWith("senb ", list.memlr_data1);
                 Assert.Equal("empty", list.memlr_data2);
                 Assert.Equal("empty", list.memlr_data7);
+                // the waiting caller is let go by area 7's line, not by its header
+                string[] memlr = { "memlr" };
+                senb.SetMemlrCmd(false);
+                senb.RespLine(memlr, "mem area 7");
+                new Thread(() => { Thread.Sleep(300); senb.RespLine(memlr, "senb 7"); }).Start();
+                Assert.Equal(0, senb.GetRetCmd());
+                Assert.Equal("senb 7", list.memlr_data7);
+                SeneCmd sene = new SeneCmd();
+                sene.SetMemlrCmd(false);
+                sene.RespLine(memlr, "mem area 7");
+                new Thread(() => { Thread.Sleep(300); sene.RespLine(memlr, "seneb 7"); }).Start();
+                Assert.Equal(0, sene.GetRetCmd());
+                sene.getRspMemlrDat(ref list);
+                Assert.Equal("seneb 7", list.memlr_data7);
 
                 senb.init();
                 stream.SetCmdMode(true);

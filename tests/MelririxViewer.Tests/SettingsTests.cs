@@ -9,19 +9,30 @@ namespace MelririxViewer.Tests
         [Fact]
         public void Form1_reads_the_settings_file_at_start_and_writes_it_when_closed()
         {
-            settingData data = Ui.Settings("/dev/ttyUSB7");
-            data.m_iGsensorNo = 1;
-            data.m_Sampling.iSamplingTime = 25;
-            data.writeAllSettingData();
+            using (SensorStandIn standIn = new SensorStandIn(7, 1))
+            {
+                settingData data = Ui.Settings("/dev/ttyUSB7");
+                data.m_iGsensorNo = 1;
+                data.m_Sampling.iSamplingTime = 25;
+                data.m_strFolderName = "/tmp";
+                data.m_arrPortBattDat[0].strCsvFileName = "closed.csv";
+                data.writeAllSettingData();
 
-            Form1 form = new Form1();
-            Assert.True(form.m_settingData.m_arrPortBattDat[0].bUsePort);
-            Assert.Equal("/dev/ttyUSB7", form.m_settingData.m_arrPortBattDat[0].strPortNo);
-            Assert.Equal(25, form.m_settingData.m_Sampling.iSamplingTime);
-            Assert.Equal(2, Ui.Get<ListBox>(form, "listBox_MaxRange").SelectedIndex);   // 3.3G
+                Form1 form = new Form1();
+                Assert.True(form.m_settingData.m_arrPortBattDat[0].bUsePort);
+                Assert.Equal("/dev/ttyUSB7", form.m_settingData.m_arrPortBattDat[0].strPortNo);
+                Assert.Equal(25, form.m_settingData.m_Sampling.iSamplingTime);
+                Assert.Equal(2, Ui.Get<ListBox>(form, "listBox_MaxRange").SelectedIndex);   // 3.3G
 
-            form.m_settingData.m_strFolderName = "/tmp/changed";
-            form.Dispose();
+                // closed while recording: the port and its CSV file close too
+                Ui.AcceptPortDialog(form);
+                Ui.Click(form, "button_memoryRun_Click");
+                Assert.True(form.m_arrSenbCmd[0].IsOpen());
+                form.m_settingData.m_strFolderName = "/tmp/changed";
+                form.Dispose();
+                Assert.False(form.m_arrPort[0].IsOpen);
+                Assert.False(form.m_arrSenbCmd[0].IsOpen());
+            }
             settingData again = new settingData();
             again.readAllSettingData();
             Assert.Equal("/tmp/changed", again.m_strFolderName);
