@@ -198,7 +198,7 @@ namespace MelririxViewer
             {
                 try
                 {
-                    lu();
+                    fncProgramExit();
                 }
                 finally
                 {
@@ -214,7 +214,7 @@ namespace MelririxViewer
         /// <summary>
         /// プログラムの終了
         /// </summary>
-        private void lu()
+        private void fncProgramExit()
         {
             // This shutdown path writes the settings first unless the user just deleted the
             // settings file, in which case writing would create it again.
@@ -372,7 +372,7 @@ namespace MelririxViewer
             for (int ii = 0; ii < 7; ii++)
             {
                 // The CSV files of all 7 ports are closed for the current mode before the form
-                // closes. lu then still writes the settings and stops open ports.
+                // closes. fncProgramExit then still writes the settings and stops open ports.
                 switch (m_iCmdMode)
                 {
                     case 1: // seneb
@@ -883,7 +883,7 @@ namespace MelririxViewer
                         m_arrGraph[m_iPort].SetLabel(m_settingData.m_strMemCmdLabel);
                         break;
                 }
-                dlgMemDisp.mode2(m_receiveMemlrCmd);
+                dlgMemDisp.setMemlrData(m_receiveMemlrCmd);
                 // Cancel re-enables the run buttons, sets m_iMemDataNo to 0 and runs the stop
                 // handler to stop and close everything. Yes also saves the readback to CSV.
                 DialogResult dlgResult = dlgMemDisp.ShowDialog();
@@ -3565,7 +3565,7 @@ namespace MelririxViewer
                 }
                 else
                 {
-                    // The flag stops lu from writing the settings again on Close, so the deleted
+                    // The flag stops fncProgramExit from writing the settings again on Close, so the deleted
                     // file stays deleted.
                     m_bSkipConfigWriteWhileClose = true;
                     this.Close();

@@ -1080,9 +1080,9 @@ namespace MelririxViewer
             m_settingData = data;
         }
         //------------
-        // mode2
+        // setMemlrData
         //------------
-        public void mode2(dataReceiveMemlrCmd rcvMemlrCmd)
+        public void setMemlrData(dataReceiveMemlrCmd rcvMemlrCmd)
         {
             // Must be called before the form loads, because Load reads the list data once.
             m_ReceiveMemlrCmd = rcvMemlrCmd;
