@@ -36,10 +36,6 @@ public class SenbCmd : CmdResp
     protected string GetSenbCmd(bool bAbsolute, UInt32 nStartTime, int nSampling, int nCount, int nTimes)
     {
         String strPlus;
-        UInt32 nST = nStartTime;
-        int nSamp = nSampling;
-        int nCnt = nCount;
-        int nTimes2 = nTimes;
 
         if (bAbsolute)
             strPlus = "";
@@ -48,7 +44,7 @@ public class SenbCmd : CmdResp
 
         // The start time is zero-padded to nine digits. A leading "+" makes it relative. For
         // example, relative 1500 with 10, 100, 1 gives "senb +000001500 10 100 1".
-        return ("senb " + strPlus + nST.ToString("000000000") + " " + nSamp.ToString() + " " + nCnt.ToString() + " " + nTimes2.ToString());
+        return ("senb " + strPlus + nStartTime.ToString("000000000") + " " + nSampling.ToString() + " " + nCount.ToString() + " " + nTimes.ToString());
     }
 
     // *****************************************
@@ -87,8 +83,7 @@ public class SenbCmd : CmdResp
 	// *****************************************
 	protected string GetMemCmd(bool bAbsolute , int iMode) 
 	{
-		int imode = iMode;
-		return ("mem" + " " + imode.ToString());
+		return ("mem" + " " + iMode.ToString());
 	}
 	// *****************************************
 	protected string GetMemlrCmd(bool bAbsolute) 
@@ -98,8 +93,7 @@ public class SenbCmd : CmdResp
 	// *****************************************
 	protected string GetMemrCmd(bool bAbsolute, int iLst) 
 	{
-		int ilst = iLst;
-		return ("memr" + " " + ilst.ToString());
+		return ("memr" + " " + iLst.ToString());
 	}
 	// *****************************************
 	protected string GetMemersCmd(bool bAbsolute) 
@@ -111,8 +105,7 @@ public class SenbCmd : CmdResp
 	// *****************************************
 	protected string GetGsensorCmd(int iNo)
 	{
-		int iN = iNo;
-		return ("gsensor " + iN.ToString());
+		return ("gsensor " + iNo.ToString());
 	}
 
 	// *****************************************
@@ -740,8 +733,7 @@ public class SenbCmd : CmdResp
 	{
 		m_CommandRsp.dtSendDt = DateTime.Now;
         m_CommandRsp.iResult = -1;
-		int imode = iMode;
-		m_strCmd = ("mem" + " " + imode.ToString());
+		m_strCmd = ("mem" + " " + iMode.ToString());
 	}
 
 	// *****************************************
@@ -761,8 +753,7 @@ public class SenbCmd : CmdResp
 	{
 		m_CommandRsp.dtSendDt = DateTime.Now;
         m_CommandRsp.iResult = -1;
-		int ilst = iLst;
-		m_strCmd = "memr" + " " + ilst.ToString();
+		m_strCmd = "memr" + " " + iLst.ToString();
 	}
 
 	// *****************************************
@@ -782,9 +773,8 @@ public class SenbCmd : CmdResp
 	{
 		bool bRet;
 		string ss;
-		int imode = iMemMode;
 
-		ss = "mem" + " " + imode.ToString();
+		ss = "mem" + " " + iMemMode.ToString();
 
 		bRet = m_CmdStream.WriteCmd(bCmdTrace, ss);	// 送信
 		
@@ -813,9 +803,8 @@ public class SenbCmd : CmdResp
 	{
 		bool bRet;
 		string ss;
-		int imemNo = iMemNo;
 
-		ss = "memr" + " " + imemNo.ToString();
+		ss = "memr" + " " + iMemNo.ToString();
 
 		bRet = m_CmdStream.WriteCmd(bCmdTrace, ss);	// 送信
 		

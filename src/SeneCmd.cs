@@ -51,10 +51,6 @@ public class SeneCmd : CmdResp
 	protected string GetSeneCmd(bool bAbsolute, UInt32 nStartTime, int nSampling, int nCount, int nTimes)
 	{
 		string susABS;
-		UInt32 nst = nStartTime;
-		int ns = nSampling;
-		int nc = nCount;
-		int nt = nTimes;
 
 		if (bAbsolute)
 		{
@@ -66,7 +62,7 @@ public class SeneCmd : CmdResp
 		}
 		// Start time is padded to 9 digits. A relative start gets a "+" prefix; for example, 1500
 		// becomes "+000001500".
-		return ("seneb " + susABS + nst.ToString("000000000") + " " + ns.ToString() + " " + nc.ToString() + " " + nt.ToString());
+		return ("seneb " + susABS + nStartTime.ToString("000000000") + " " + nSampling.ToString() + " " + nCount.ToString() + " " + nTimes.ToString());
 	}
 
 
@@ -107,9 +103,7 @@ public class SeneCmd : CmdResp
 	#region "Memory Command"
 	protected string GetMemCmd(bool bAbsolute, int iMode)
 	{
-		int mode = iMode;
-
-		return ("mem" + " " + mode.ToString());
+		return ("mem" + " " + iMode.ToString());
 	}
 
 	protected string GetMemlrCmd(bool bAbsolute)
@@ -119,9 +113,7 @@ public class SeneCmd : CmdResp
 
 	protected string GetMemrCmd(bool bAbsolute, int iLst)
 	{
-		int no = iLst;
-
-		return ("memr" + " " + no.ToString());
+		return ("memr" + " " + iLst.ToString());
 	}
 
 	protected string GetMemersCmd(bool bAbsolute)
@@ -136,9 +128,7 @@ public class SeneCmd : CmdResp
 	/// <returns></returns>
 	protected string GetGsensorCmd(int iNo)
 	{
-		int no = iNo;
-
-		return ("gsensor " + no.ToString());
+		return ("gsensor " + iNo.ToString());
 	}
 	#endregion
 
@@ -639,8 +629,7 @@ public class SeneCmd : CmdResp
 	{
 		m_CommandRsp.dtSendDt = DateTime.Now;
 		m_CommandRsp.iResult = -1;
-		int no = iNo;
-		m_strCmd = "gsensor " + no.ToString();
+		m_strCmd = "gsensor " + iNo.ToString();
 	}
 
 	/// <summary>
@@ -649,8 +638,7 @@ public class SeneCmd : CmdResp
 	/// <param name="iNo">0:AXIS3, 1:AXIS0, 2:AXIS1, 3:AXIS2</param>
 	public void SendGsensorCmd(int iNo)
 	{
-		int no = iNo;
-		string cmdstr = "gsensor " + no.ToString();
+		string cmdstr = "gsensor " + iNo.ToString();
 		m_CmdStream.WriteCmd(false, cmdstr);
 	}
 
@@ -824,8 +812,7 @@ public class SeneCmd : CmdResp
     {
         m_CommandRsp.dtSendDt = DateTime.Now;
         m_CommandRsp.iResult = -1;
-        int mode = iMode;
-        m_strCmd = "mem" + " " + mode.ToString();
+        m_strCmd = "mem" + " " + iMode.ToString();
     }
 
     public void SetMemlrCmd(bool bAbsolute)
@@ -839,8 +826,7 @@ public class SeneCmd : CmdResp
     {
         m_CommandRsp.dtSendDt = DateTime.Now;
         m_CommandRsp.iResult = -1;
-        int no = iLst;
-        m_strCmd = "memr" + " " + no.ToString();
+        m_strCmd = "memr" + " " + iLst.ToString();
     }
 
     public void SetMemersCmd(bool bAbsolute)
@@ -858,8 +844,7 @@ public class SeneCmd : CmdResp
 	/// <returns>Command Write Result</returns>
 	public bool SetMemMode(bool bCmdTrace, int iMemMode)
 	{
-		int mode = iMemMode;
-		string cmdstr = "mem" + " " + mode.ToString();
+		string cmdstr = "mem" + " " + iMemMode.ToString();
 		return (m_CmdStream.WriteCmd(bCmdTrace, cmdstr));
 
 	}
@@ -883,8 +868,7 @@ public class SeneCmd : CmdResp
 	/// <returns>Command Write Result</returns>
 	public bool GetMemData(bool bCmdTrace, int iMemNo)
 	{
-		int no = iMemNo;
-		string cmdstr = "memr" + " " + no.ToString();
+		string cmdstr = "memr" + " " + iMemNo.ToString();
 		return (m_CmdStream.WriteCmd(bCmdTrace, cmdstr));
 	}
 

@@ -2276,16 +2276,12 @@ namespace MelririxViewer
                     // This logs "port-SS.mmm" before the sett command and "port-end" after it into
                     // dispList1, which the designer creates hidden. The entries show how long each
                     // port's time setting took.
-                    int sec1000 = dtSett.Millisecond;
-                    int sec10 = dtSett.Second;
-                    int port = iCnt;
-                    dispList1.AddTxtEntry((port.ToString()) + "-" +
-                                          sec10.ToString("00") + "." + sec1000.ToString("000"));
+                    dispList1.AddTxtEntry(iCnt.ToString() + "-" +
+                                          dtSett.Second.ToString("00") + "." + dtSett.Millisecond.ToString("000"));
 
                     m_arrSenbCmd[iCnt].SetSettCmd(false, dtSett);
                     m_arrSenbCmd[iCnt].SetTime(false, dtSett);
-                    port = iCnt;
-                    dispList1.AddTxtEntry( port.ToString() + "-end");
+                    dispList1.AddTxtEntry(iCnt.ToString() + "-end");
                     iRet = m_arrSenbCmd[iCnt].GetRetCmd();
                     break;
             }
