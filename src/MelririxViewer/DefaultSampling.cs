@@ -1116,11 +1116,10 @@ public class DefaultSampling : Form
 
     /// <summary>
     /// Asks the user to confirm with OK or Cancel before the current settings are applied as
-    /// default No.2; the answer is held in result.
+    /// default No.2.
     /// </summary>
     private void button_defSetNowNo2_Click(object sender, System.EventArgs e) {
-        DialogResult result;
-        result = MessageBox.Show("A present setting is reflected in the default value. Is it Good?", "Confirmation",
+        MessageBox.Show("A present setting is reflected in the default value. Is it Good?", "Confirmation",
 								 MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
     }
 
@@ -1129,8 +1128,7 @@ public class DefaultSampling : Form
     /// button in InitializeComponent.
     /// </summary>
     private void button_defSetNowNo1_Click(object sender, System.EventArgs e) {
-        DialogResult result;
-        result = MessageBox.Show("A present setting is reflected in the default value. Is it Good?", "Confirmation",
+        MessageBox.Show("A present setting is reflected in the default value. Is it Good?", "Confirmation",
 								 MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
     }
 
@@ -1138,8 +1136,7 @@ public class DefaultSampling : Form
     /// Same confirmation for default No.3.
     /// </summary>
     private void button_defSetNowNo3_Click(object sender, System.EventArgs e) {
-        DialogResult result;
-        result = MessageBox.Show("A present setting is reflected in the default value. Is it Good?", "Confirmation",
+        MessageBox.Show("A present setting is reflected in the default value. Is it Good?", "Confirmation",
 								 MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
     }
 
@@ -1147,8 +1144,7 @@ public class DefaultSampling : Form
     /// Same confirmation for default No.4.
     /// </summary>
     private void button_defSetNowNo4_Click(object sender, System.EventArgs e) {
-        DialogResult result;
-        result = MessageBox.Show("A present setting is reflected in the default value. Is it Good?", "Confirmation",
+        MessageBox.Show("A present setting is reflected in the default value. Is it Good?", "Confirmation",
 								 MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
     }
 
@@ -1156,8 +1152,7 @@ public class DefaultSampling : Form
     /// Same confirmation for default No.5.
     /// </summary>
     private void button_defSetNowNo5_Click(object sender, System.EventArgs e) {
-        DialogResult result;
-        result = MessageBox.Show("A present setting is reflected in the default value. Is it Good?", "Confirmation",
+        MessageBox.Show("A present setting is reflected in the default value. Is it Good?", "Confirmation",
 								 MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
     }
 

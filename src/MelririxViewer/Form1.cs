@@ -1339,7 +1339,7 @@ namespace MelririxViewer
                 UInt32 uiHH = (UInt32)dt.Hour * 100;
                 UInt32 uiMM = ((UInt32)dt.Minute + uiHH) * 100;
                 UInt32 uiSS = ((UInt32)dt.Second + uiMM) * 1000;
-                UInt32 uiMS = ((UInt32)dt.Millisecond) + (UInt32)uiSS;
+                UInt32 uiMS = ((UInt32)dt.Millisecond) + uiSS;
 
                 // The sequence is: register the trigger with its absolute time, send the data
                 // command with a relative 10000 start, then reopen port 0 on the receive port.
@@ -1477,9 +1477,8 @@ namespace MelririxViewer
                                 m_arrSeneCmd[ii].init();
                                 // バッテリー残量取得
                                 m_arrPort[ii].SetCmdResp(m_arrSeneCmd[ii]);
-                                float batt1 = m_arrSeneCmd[ii].getBattDat();
-                                Image image1 = GetBattImage(batt1);
-                                m_arrGraphSene[ii].SetBatt(batt1, image1);
+                                float fBattSene = m_arrSeneCmd[ii].getBattDat();
+                                m_arrGraphSene[ii].SetBatt(fBattSene, GetBattImage(fBattSene));
                                 
                                 m_arrSeneCmd[ii].setWriteTimeFormat(m_settingData.m_bWriteTimeFormat);
                                 break;
@@ -1496,9 +1495,8 @@ namespace MelririxViewer
                                 m_arrSenbCmd[ii].init();
                                 // バッテリー残量取得
                                 m_arrPort[ii].SetCmdResp(m_arrSenbCmd[ii]);
-                                float batt2 = m_arrSenbCmd[ii].getBattDat();
-                                Image image2 = GetBattImage(batt2);
-                                m_arrGraph[ii].SetBatt(batt2, image2);
+                                float fBattSenb = m_arrSenbCmd[ii].getBattDat();
+                                m_arrGraph[ii].SetBatt(fBattSenb, GetBattImage(fBattSenb));
 
                                 m_arrSenbCmd[ii].setWriteTimeFormat(m_settingData.m_bWriteTimeFormat);
                                 break;
@@ -1528,7 +1526,7 @@ namespace MelririxViewer
                 UInt32 uiHH = (UInt32)dt.Hour * 100;
                 UInt32 uiMM = ((UInt32)dt.Minute + uiHH) * 100;
                 UInt32 uiSS = ((UInt32)dt.Second + uiMM) * 1000;
-                calcTime = ((UInt32)dt.Millisecond) + (UInt32)uiSS;
+                calcTime = ((UInt32)dt.Millisecond) + uiSS;
 
                 // commandを送信
                 for (ii = 0; ii < 7; ii++)

@@ -160,10 +160,9 @@ namespace MelririxViewer
 				format.Alignment = StringAlignment.Far;
 
 				//Y軸
-				int YMax = m_nYMax;
 				// One label per 1000 units of reading; Y pixels here are unflipped, so the value
 				// is negated to put positives on top.
-				for (int i = -YMax/1000; i <= YMax/1000; i++) 
+				for (int i = -m_nYMax/1000; i <= m_nYMax/1000; i++) 
 				{
 					float y = (float)(this.Height / (m_nYMax * 0.002) * i);
 					PointF point = new PointF(-30, 0 - size.Height / 2 + y);
@@ -206,8 +205,7 @@ namespace MelririxViewer
 				e.Graphics.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, pts);
 
 				#region [Y line grid]
-				YMax = m_nYMax;
-				for (int i = -YMax; i < YMax; i+=1000) //Y line
+				for (int i = -m_nYMax; i < m_nYMax; i+=1000) //Y line
 				{
 					e.Graphics.DrawLine(Pens.LightGray, 
 						0, i, m_nXMax, i);
@@ -220,8 +218,7 @@ namespace MelririxViewer
 				// at .250 s puts the first line at 750 ms.
 				for (int i = 1000-m_baseTime.Millisecond; i < m_nXMax; i+=1000) //X Line
 				{
-					YMax = m_nYMax;
-					e.Graphics.DrawLine(Pens.LightGray, i, YMax, i, -YMax);
+					e.Graphics.DrawLine(Pens.LightGray, i, m_nYMax, i, -m_nYMax);
 				}
 				#endregion [X line grid]
 				#region [graph drawing]
@@ -247,8 +244,7 @@ namespace MelririxViewer
 				mut.ReleaseMutex();
 				#endregion [graph drawing]
 				#region [y axis]
-				YMax = m_nYMax;
-				e.Graphics.DrawLine(Pens.Black, 0, YMax, 0, -YMax);
+				e.Graphics.DrawLine(Pens.Black, 0, m_nYMax, 0, -m_nYMax);
 				#endregion [y axis]
 
 				e.Graphics.ResetTransform();
@@ -259,11 +255,10 @@ namespace MelririxViewer
 				if(m_baseTime != DateTime.MinValue)
 				{
 					int iDiv;
-					int val = m_nXMax;
 					// Time-label step in seconds by shown span: under 10 s every 1, under 30 s
 					// every 5, otherwise every 10.
-					if   (val >= 30000) iDiv = 10;
-					else if(val < 10000) iDiv =  1;
+					if   (m_nXMax >= 30000) iDiv = 10;
+					else if(m_nXMax < 10000) iDiv =  1;
 					else                 iDiv =  5;
 					DateTime dtFrom = m_baseTime;
 					// Rounds up to the next multiple of iDiv seconds; an exact multiple still
@@ -280,9 +275,9 @@ namespace MelririxViewer
 						time = iDiv * 1000 + time, k += iDiv ) 
 					{
 						float x = (float)(this.Width - 120) / m_nXMax * time;
-						DateTime val2 = dtFrom.AddSeconds(k);
-						int iSec = val2.Second;
-						int iMin = val2.Minute;
+						DateTime dtLabel = dtFrom.AddSeconds(k);
+						int iSec = dtLabel.Second;
+						int iMin = dtLabel.Minute;
 						String strTime = iMin.ToString("00") + ":" + iSec.ToString("00");
 						size = e.Graphics.MeasureString(strTime, drawFont);
 						// Labels whose left edge would cross into the left margin are skipped.

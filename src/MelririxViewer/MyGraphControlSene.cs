@@ -163,13 +163,13 @@ namespace MelririxViewer
 					if (data.time[i] < uiBaseTime)
 					{
 						arrPointX[i].X = 0;
-						arrPointX[i].Y = (int)data.X[i];
+						arrPointX[i].Y = data.X[i];
 						arrPointY[i].X = 0;
-						arrPointY[i].Y = (int)data.Y[i];
+						arrPointY[i].Y = data.Y[i];
 						arrPointZ[i].X = 0;
-						arrPointZ[i].Y = (int)data.Z[i];
+						arrPointZ[i].Y = data.Z[i];
 						arrPointAD[i].X = 0;
-						arrPointAD[i].Y = (int)data.AD[i];
+						arrPointAD[i].Y = data.AD[i];
 						break;
 					}
 					
@@ -177,13 +177,13 @@ namespace MelririxViewer
 					// filtered out above.
 					int iTime = (int)(data.time[i] - uiBaseTime);
 					arrPointX[i].X = iTime;
-					arrPointX[i].Y = (int)data.X[i];
+					arrPointX[i].Y = data.X[i];
 					arrPointY[i].X = iTime;
-					arrPointY[i].Y = (int)data.Y[i];
+					arrPointY[i].Y = data.Y[i];
 					arrPointZ[i].X = iTime;
-					arrPointZ[i].Y = (int)data.Z[i];
+					arrPointZ[i].Y = data.Z[i];
 					arrPointAD[i].X = iTime;
-					arrPointAD[i].Y = (int)data.AD[i];
+					arrPointAD[i].Y = data.AD[i];
 				}
 			}catch(Exception ee){
 				System.Diagnostics.Debug.WriteLine("描画処理エラー\n[" + ee.Message + "]\n");
@@ -217,7 +217,7 @@ namespace MelririxViewer
 			g.TranslateTransform(120, this.Height / 2, System.Drawing.Drawing2D.MatrixOrder.Append);
 			// Worked example: a width of 1145 and m_nXMax 10000 give 0.1 px per ms. The 145 px
 			// reserve covers the left margin of 120 plus space for the right-hand labels.
-			g.ScaleTransform((float)(this.Width - 145) / (float)m_nXMax, (float)this.Height / (float)(m_nADMax * 2));	//expand to fit
+			g.ScaleTransform((float)(this.Width - 145) / m_nXMax, (float)this.Height / (m_nADMax * 2));	//expand to fit
 			
 			for (int i = 0; i < m_nADMax; i += 128)
 				g.DrawLine(Pens.Silver, 0, i, m_nXMax, i);
@@ -279,7 +279,7 @@ namespace MelririxViewer
 			g.Transform = ky;	//起点を横軸中心に変更
 
 			g.TranslateTransform(120, this.Height / 2, System.Drawing.Drawing2D.MatrixOrder.Append);
-			g.ScaleTransform((float)(this.Width - 145) / (float)m_nXMax, (float)this.Height / (float)(m_nADMax * 2));	//expand to fit
+			g.ScaleTransform((float)(this.Width - 145) / m_nXMax, (float)this.Height / (m_nADMax * 2));	//expand to fit
 			
 			//AD軸の描画
 			int	x;
@@ -355,7 +355,7 @@ namespace MelririxViewer
 
 			e.Graphics.TranslateTransform(120, (float)(this.Height/2), System.Drawing.Drawing2D.MatrixOrder.Append);
 			//0, 0がOrigin
-			e.Graphics.ScaleTransform((float)(this.Width - 145) / (float)m_nXMax, (float)this.Height / (float)(m_nYMax * 2));	//expand to fit
+			e.Graphics.ScaleTransform((float)(this.Width - 145) / m_nXMax, (float)this.Height / (m_nYMax * 2));	//expand to fit
 			
 			//装置座標を画面座標にする
 			points[0].X = 120; points[0].Y = 0;
@@ -425,22 +425,21 @@ namespace MelririxViewer
                                
 				// The first time label falls on the next multiple of iDivNum seconds after the
 				// base time, with its milliseconds dropped.
-				DateTime dtViewStarTime = m_baseTime.AddSeconds(iDivNum - m_baseTime.Second % iDivNum);
-				dtViewStarTime =  dtViewStarTime.AddMilliseconds(- m_baseTime.Millisecond);	//0.01秒以下切り捨て
+				DateTime dtViewStartTime = m_baseTime.AddSeconds(iDivNum - m_baseTime.Second % iDivNum);
+				dtViewStartTime =  dtViewStartTime.AddMilliseconds(- m_baseTime.Millisecond);	//0.01秒以下切り捨て
 				
-				DateTime dtMark = dtViewStarTime;
-				TimeSpan diffTime = dtViewStarTime - m_baseTime;
+				TimeSpan diffTime = dtViewStartTime - m_baseTime;
 				
 				Font fntDimention7 = new Font("small font",7f);
 				// Only the Seconds and Milliseconds parts are used, so the first label must fall
 				// within one minute of the base time. That holds because iDivNum is at most 10.
 				int iMaxDraw = diffTime.Seconds * 1000 + diffTime.Milliseconds;
-				int iOffsetTimeMsec = 0;
+				int iOffsetTimeSec = 0;
 					
 				if(iMaxDraw < m_nXMax){
 					do{
-						float iTimeRight = (float)(this.Width - 145) / (float)m_nXMax * iMaxDraw;
-						DateTime dt = dtViewStarTime.AddSeconds(iOffsetTimeMsec);
+						float fTimeRight = (float)(this.Width - 145) / m_nXMax * iMaxDraw;
+						DateTime dt = dtViewStartTime.AddSeconds(iOffsetTimeSec);
 						int iSecPos = dt.Second;
 						int iMinPos = dt.Minute; 
 						
@@ -448,13 +447,13 @@ namespace MelririxViewer
 
 						SizeF fSzBounds = e.Graphics.MeasureString(strDisp, fntDimention7);
 						// Skips labels that would stick out past the left edge of the plot.
-						if (iTimeRight - fSzBounds.Width * 0.5f > 0)
+						if (fTimeRight - fSzBounds.Width * 0.5f > 0)
 						{
-							e.Graphics.FillRectangle(Brushes.WhiteSmoke ,iTimeRight - fSzBounds.Width * 0.5f, this.Height * 0.5f - fSzBounds.Height * 1.3f, fSzBounds.Width, fSzBounds.Height);
-							e.Graphics.DrawString(strDisp, fntDimention7, Brushes.Black ,iTimeRight - fSzBounds.Width * 0.5f, this.Height * 0.5f - fSzBounds.Height * 1.3f);
+							e.Graphics.FillRectangle(Brushes.WhiteSmoke ,fTimeRight - fSzBounds.Width * 0.5f, this.Height * 0.5f - fSzBounds.Height * 1.3f, fSzBounds.Width, fSzBounds.Height);
+							e.Graphics.DrawString(strDisp, fntDimention7, Brushes.Black ,fTimeRight - fSzBounds.Width * 0.5f, this.Height * 0.5f - fSzBounds.Height * 1.3f);
 						}
 						iMaxDraw += iDivNum * 1000;
-						iOffsetTimeMsec += iDivNum;
+						iOffsetTimeSec += iDivNum;
 					}while(iMaxDraw < m_nXMax);
 				}
 			}

@@ -1102,13 +1102,13 @@ namespace MelririxViewer
             // in this form.
             for (int i = 0; i < PortsArray.Length; i++)
             {
-                listBox_PortNoPort1.Items.Add(PortsArray[i].ToString());
-                listBox_PortNoPort2.Items.Add(PortsArray[i].ToString());
-                listBox_PortNoPort3.Items.Add(PortsArray[i].ToString());
-                listBox_PortNoPort4.Items.Add(PortsArray[i].ToString());
-                listBox_PortNoPort5.Items.Add(PortsArray[i].ToString());
-                listBox_PortNoPort6.Items.Add(PortsArray[i].ToString());
-                listBox_PortNoPort7.Items.Add(PortsArray[i].ToString());
+                listBox_PortNoPort1.Items.Add(PortsArray[i]);
+                listBox_PortNoPort2.Items.Add(PortsArray[i]);
+                listBox_PortNoPort3.Items.Add(PortsArray[i]);
+                listBox_PortNoPort4.Items.Add(PortsArray[i]);
+                listBox_PortNoPort5.Items.Add(PortsArray[i]);
+                listBox_PortNoPort6.Items.Add(PortsArray[i]);
+                listBox_PortNoPort7.Items.Add(PortsArray[i]);
             }
 
             // An empty saved port selects the first listed port, if there is one. If the saved
