@@ -90,8 +90,8 @@ namespace MelririxViewer
             {
                 // GetBytes never emits the byte-order mark, even with this constructor flag, so
                 // appended text carries no BOM between entries.
-                UTF8Encoding sjisEnc = new UTF8Encoding(true);
-                byte[] bytes = sjisEnc.GetBytes(value);
+                UTF8Encoding utf8Enc = new UTF8Encoding(true);
+                byte[] bytes = utf8Enc.GetBytes(value);
                 // Each piece goes straight to the stream with no explicit flush, so one log line
                 // is built up from several writes.
                 m_fs.Write(bytes,0,bytes.Length);
@@ -120,8 +120,8 @@ namespace MelririxViewer
                     if (0x20 <= c && 0x7e >= c)
                     {
                         char[] strTmp;
-                        UTF8Encoding sjisEnc = new UTF8Encoding();
-                        strTmp = sjisEnc.GetChars(pData, k, 1);
+                        UTF8Encoding utf8Enc = new UTF8Encoding();
+                        strTmp = utf8Enc.GetChars(pData, k, 1);
 
                         strBuf += strTmp[0];
                     }

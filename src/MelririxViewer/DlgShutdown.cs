@@ -35,9 +35,9 @@ namespace MelririxViewer
 		/// <summary> 
 		/// Clean up any resources being used.
 		/// </summary>
-		protected override void Dispose( bool a )
+		protected override void Dispose( bool disposing )
 		{
-			if( a )
+			if( disposing )
 			{
 				try{
 					if( components != null )
