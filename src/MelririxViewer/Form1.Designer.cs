@@ -19,9 +19,9 @@ namespace MelririxViewer
             this.senbToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.portBatteryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.samplingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.memoryReadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.abortToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.manualPDFToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.button_run = new System.Windows.Forms.Button();
             this.toolTip_run = new System.Windows.Forms.ToolTip(this.components);
@@ -124,7 +124,7 @@ namespace MelririxViewer
             this.使用コマンドToolStripMenuItem,
             this.portBatteryToolStripMenuItem,
             this.samplingToolStripMenuItem,
-            this.ToolStripMenuItem});
+            this.memoryReadToolStripMenuItem});
             this.settingToolStripMenuItem.Name = "settingToolStripMenuItem";
             this.settingToolStripMenuItem.Size = new System.Drawing.Size(44, 22);
             this.settingToolStripMenuItem.Text = "設定";
@@ -172,28 +172,28 @@ namespace MelririxViewer
             this.samplingToolStripMenuItem.Text = "サンプリング設定...";
             this.samplingToolStripMenuItem.Click += new System.EventHandler(this.samplingToolStripMenuItem_Click);
             // 
-            // ToolStripMenuItem
+            // memoryReadToolStripMenuItem
             // 
-            this.ToolStripMenuItem.Name = "ToolStripMenuItem";
-            this.ToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
-            this.ToolStripMenuItem.Text = "メモリ読み出し...";
-            this.ToolStripMenuItem.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
+            this.memoryReadToolStripMenuItem.Name = "memoryReadToolStripMenuItem";
+            this.memoryReadToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
+            this.memoryReadToolStripMenuItem.Text = "メモリ読み出し...";
+            this.memoryReadToolStripMenuItem.Click += new System.EventHandler(this.memoryReadToolStripMenuItem_Click);
             // 
             // helpToolStripMenuItem
             // 
             this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.abortToolStripMenuItem,
+            this.aboutToolStripMenuItem,
             this.manualPDFToolStripMenuItem});
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             this.helpToolStripMenuItem.Size = new System.Drawing.Size(56, 22);
             this.helpToolStripMenuItem.Text = "ヘルプ";
             // 
-            // abortToolStripMenuItem
+            // aboutToolStripMenuItem
             // 
-            this.abortToolStripMenuItem.Name = "abortToolStripMenuItem";
-            this.abortToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.abortToolStripMenuItem.Text = "About ...";
-            this.abortToolStripMenuItem.Click += new System.EventHandler(this.abortToolStripMenuItem_Click);
+            this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
+            this.aboutToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.aboutToolStripMenuItem.Text = "About ...";
+            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
             // 
             // manualPDFToolStripMenuItem
             // 
@@ -702,7 +702,7 @@ namespace MelririxViewer
         private System.Windows.Forms.Timer timer_drawTrgTiming;
         private System.Windows.Forms.ToolStripMenuItem allPortCloseToolStripMenuItem;
         private System.Windows.Forms.Timer timer_memoryDrawTiming;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem memoryReadToolStripMenuItem;
         private System.Windows.Forms.Timer timer_drawTiming;
         private System.Windows.Forms.Timer timer_BatteryCheckTmg;
         private System.Windows.Forms.MenuStrip menuStrip1;
@@ -712,7 +712,7 @@ namespace MelririxViewer
         private System.Windows.Forms.ToolStripMenuItem portBatteryToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem samplingToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem abortToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem manualPDFToolStripMenuItem;
         private System.Windows.Forms.Button button_run;
         private System.Windows.Forms.ToolTip toolTip_run;

@@ -148,10 +148,8 @@ namespace MelririxViewer
                 m_tsMem = new TimeSpan(0);
                 // The graph scale fields are set from the control defaults, which the designer
                 // sets to 10000 mG and 1024.
-                decimal csParam = numericUpDown_HeightMG.Value;
-                m_iMaxMG = Convert.ToInt32(csParam);
-                csParam = numericUpDown_HeightAD.Value;
-                m_iMaxAD = Convert.ToInt32(csParam);
+                m_iMaxMG = Convert.ToInt32(numericUpDown_HeightMG.Value);
+                m_iMaxAD = Convert.ToInt32(numericUpDown_HeightAD.Value);
                 // The program starts in senb mode. The command menu that would switch modes is
                 // hidden in the designer.
                 m_iCmdMode = 2; // senb
@@ -392,7 +390,7 @@ namespace MelririxViewer
         /// </summary>
         /// <param name="sender">イベントの送信元</param>
         /// <param name="e">イベントの内容</param>
-        private void abortToolStripMenuItem_Click(object sender, EventArgs e)
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DlgAbout dlgAbout = new DlgAbout();
             dlgAbout.ShowDialog();
@@ -698,7 +696,7 @@ namespace MelririxViewer
         /// </summary>
         /// <param name="sender">イベントの送信元</param>
         /// <param name="e">イベントの内容</param>
-        private void ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void memoryReadToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int ii;
             String splitData = null;
@@ -1421,20 +1419,18 @@ namespace MelririxViewer
                 switch (m_iCmdMode)
                 {
                     case 1: // seneb
-                        dataSampling command10 = m_settingData.m_Sampling;
                         this.m_arrSeneCmd[0].SetSeneCmd(false,             //絶対時間で送信
                                             10000,                                      //起動時間10秒
-                                            command10.iSamplingTime,                    //各センサーのサンプリング時間指定
-                                            command10.iAverageCount,                    //平均化回数
+                                            m_settingData.m_Sampling.iSamplingTime,                    //各センサーのサンプリング時間指定
+                                            m_settingData.m_Sampling.iAverageCount,                    //平均化回数
                                             0);                                         //起動時間を取得しない
                         break;
 
                     case 2: // senb
-                        dataSampling command10s = m_settingData.m_Sampling;
                         this.m_arrSenbCmd[0].SetSenbCmd(false,             //絶対時間で送信
                                             10000,                                      //起動時間10秒
-                                            command10s.iSamplingTime,                    //各センサーのサンプリング時間指定
-                                            command10s.iAverageCount,                    //平均化回数
+                                            m_settingData.m_Sampling.iSamplingTime,                    //各センサーのサンプリング時間指定
+                                            m_settingData.m_Sampling.iAverageCount,                    //平均化回数
                                             0);                                         //起動時間を取得しない
                         break;
                 }
@@ -2921,8 +2917,7 @@ namespace MelririxViewer
 
         private void numericUpDown_HeightMG_ValueChanged(object sender, EventArgs e)
         {
-            decimal csParam = numericUpDown_HeightMG.Value;
-            m_iMaxMG = Convert.ToInt32(csParam);
+            m_iMaxMG = Convert.ToInt32(numericUpDown_HeightMG.Value);
             for (int iCnt = 0; iCnt < 7; iCnt++)
             {
                 switch (m_iCmdMode)
@@ -2940,15 +2935,6 @@ namespace MelririxViewer
 
         private void checkBox_DispAD_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBox_DispAD.Checked)
-            {
-                m_checkDspAD = true;
-            }
-            else
-            {
-                m_checkDspAD = false;
-            }
-
             m_checkDspAD = checkBox_DispAD.Checked;
             for (int iCnt = 0; iCnt < 7; iCnt++)
             {
@@ -2966,8 +2952,7 @@ namespace MelririxViewer
 
         private void numericUpDown_HeightAD_ValueChanged(object sender, EventArgs e)
         {
-            decimal csParam = numericUpDown_HeightAD.Value;
-            m_iMaxAD = Convert.ToInt32(csParam);
+            m_iMaxAD = Convert.ToInt32(numericUpDown_HeightAD.Value);
             for (int iCnt = 0; iCnt < 7; iCnt++)
             {
                 switch (m_iCmdMode)
@@ -3281,7 +3266,7 @@ namespace MelririxViewer
         {
             int ii;
             int iNum = 0;
-            int iLeft, iTop, iDist, iWidth;
+            int iTop, iDist, iHeight;
 
             Rectangle clientRect = ClientRectangle;
             RectangleToScreen(clientRect);
@@ -3298,11 +3283,10 @@ namespace MelririxViewer
                     // In trigger mode only graph 0 is shown, filling the whole client area below
                     // the 54-pixel strip. The other six graphs keep whatever visibility they
                     // already had.
-                    iWidth = clientSize.Height - 54;
+                    iHeight = clientSize.Height - 54;
 
-                    clientSize = ClientSize;
                     m_arrGraphSene[0].Width = clientSize.Width;
-                    m_arrGraphSene[0].Height = iWidth;
+                    m_arrGraphSene[0].Height = iHeight;
 
                     m_arrGraphSene[0].Left = 0;
                     m_arrGraphSene[0].Top = 54;
@@ -3326,22 +3310,21 @@ namespace MelririxViewer
                         // among the used ports. For example, a height of 446 with 3 used ports
                         // gives (446-54)/3 = 130 pixels per graph. Integer division leaves any
                         // remainder unused at the bottom.
-                        iWidth = (clientSize.Height - 54) / iNum;
+                        iHeight = (clientSize.Height - 54) / iNum;
 
                         // Placement walks from port 6 down to port 0 and moves up one graph height
                         // each time. iTop starts at 130*3+54=444 in the example, so the lowest
                         // used index ends at Top=54 and the highest sits at the bottom. Unused
                         // ports stay hidden.
                         ii = 6;
-                        iDist = -iWidth;
-                        iTop = (iWidth * iNum) + 54;
+                        iDist = -iHeight;
+                        iTop = (iHeight * iNum) + 54;
                         do
                         {
                             if (m_settingData.m_arrPortBattDat[ii].bUsePort == true)
                             {
-                                clientSize = ClientSize;
                                 m_arrGraphSene[ii].Width = clientSize.Width;
-                                m_arrGraphSene[ii].Height = iWidth;
+                                m_arrGraphSene[ii].Height = iHeight;
 
                                 m_arrGraphSene[ii].Left = 0;
                                 iTop += iDist;
@@ -3365,7 +3348,7 @@ namespace MelririxViewer
         {
             int ii;
             int iNum = 0;
-            int iLeft, iTop, iDist, iWidth;
+            int iTop, iDist, iHeight;
 
             Rectangle clientRect = ClientRectangle;
             RectangleToScreen(clientRect);
@@ -3379,11 +3362,10 @@ namespace MelririxViewer
                     m_arrGraph[0].Visible = false;
 
                     Size clientSize = ClientSize;
-                    iWidth = clientSize.Height - 54;
+                    iHeight = clientSize.Height - 54;
 
-                    clientSize = ClientSize;
                     m_arrGraph[0].Width = clientSize.Width;
-                    m_arrGraph[0].Height = iWidth;
+                    m_arrGraph[0].Height = iHeight;
 
                     m_arrGraph[0].Left = 0;
                     m_arrGraph[0].Top = 54;
@@ -3406,22 +3388,21 @@ namespace MelririxViewer
                         // This divides the height the same way as ArrangeGraphSeneb:
                         // (ClientSize.Height-54)/iNum per used port. iNum>0 guards against
                         // division by zero when no port is in use.
-                        iWidth = (clientSize.Height - 54) / iNum;
+                        iHeight = (clientSize.Height - 54) / iNum;
 
                         // Placement goes from index 6 down to 0 so that port 0 ends up topmost at
                         // Top=54. Hiding all graphs first means that ports switched off since the
                         // last layout disappear.
                         ii = 6;
-                        iDist = -iWidth;
-                        iTop = (iWidth * iNum) + 54;
+                        iDist = -iHeight;
+                        iTop = (iHeight * iNum) + 54;
 
                         do
                         {
                             if (m_settingData.m_arrPortBattDat[ii].bUsePort == true)
                             {
-                                clientSize = ClientSize;
                                 m_arrGraph[ii].Width = clientSize.Width;
-                                m_arrGraph[ii].Height = iWidth;
+                                m_arrGraph[ii].Height = iHeight;
 
                                 m_arrGraph[ii].Left = 0;
                                 iTop += iDist;
