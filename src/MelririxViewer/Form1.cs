@@ -3540,8 +3540,8 @@ namespace MelririxViewer
                 }
                 else
                 {
-                    // The flag stops fncProgramExit from writing the settings again on Close, so the deleted
-                    // file stays deleted.
+                    // The flag stops fncProgramExit from writing the settings again on Close, so the
+                    // deleted file stays deleted.
                     m_bSkipConfigWriteWhileClose = true;
                     this.Close();
                 }
